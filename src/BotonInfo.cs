@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class BotonInfo : MonoBehaviour {
+
+	void Start () {
+        
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	    
+	}
+
+   
+
+    void OnMouseUp()
+    {
+        GetComponent<AudioSource>().Play();
+        // The scene name must be listed in the build settings.
+        Application.LoadLevel("info");
+    }
+}

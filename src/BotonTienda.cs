@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class BotonTienda : MonoBehaviour {
+   
+
+    void OnMouseUp()
+    {
+        GetComponent<AudioSource>().Play();
+        // Loads the scene named Horizontal.
+        Application.LoadLevel("Horizontal");
+    }
+}

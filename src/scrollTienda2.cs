@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Declares no members; as a component it has no behaviour.
+/// </summary>
+public class scrollTienda2 : MonoBehaviour {
+}
