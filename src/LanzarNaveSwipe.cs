@@ -74,7 +74,6 @@ public class LanzarNaveSwipe : MonoBehaviour
 							posicion.x = swipeType.x;
 							posicion.y = transform.position.y;
 							posicion.z = transform.position.z;
-							CreateCohete();
 						}
 						
 						if (swipeType.x != 0.0f)
