@@ -124,6 +124,10 @@ public static class Juego
 		avisoWarning.W3 = Hijo(aviso, "W3");
 		avisoWarning.W4 = Hijo(aviso, "W4");
 		avisoWarning.WText = Hijo(aviso, "WText");
+		foreach (GameObject senal in new[] { avisoWarning.W1, avisoWarning.W2, avisoWarning.W3, avisoWarning.W4, avisoWarning.WText })
+		{
+			senal.SetActive(false);
+		}
 
 		GameObject gameOver = partida.gameOver = new GameObject("CamaraGameOver");
 		gameOver.SetActive(false);
@@ -180,6 +184,17 @@ public static class Juego
 	public static void Esperar(float segundos)
 	{
 		for (int i = (int)Math.Round(segundos / Frame); i > 0; i--)
+		{
+			Player.Frame(Frame);
+		}
+	}
+
+	/// <summary>
+	/// Runs frames until the condition holds, for at most a minute of game time.
+	/// </summary>
+	public static void EsperarHasta(Func<bool> condicion)
+	{
+		for (int i = 0; i < 3000 && !condicion(); i++)
 		{
 			Player.Frame(Frame);
 		}

@@ -35,7 +35,7 @@ public static class Program
 		Console.WriteLine("Let go: falling at " + partida.personaje.GetComponent<Rigidbody2D>().velocity.y + ", collider on: " + partida.personaje.GetComponent<Collider2D>().enabled);
 
 		Juego.Crear(Juego.Cosa("Meteorito", "meteorito"), partida.personaje.transform.position + new Vector3(0, -1, 0));
-		Juego.Esperar(0.5f);
+		Juego.EsperarHasta(() => partida.personaje == null);
 		Console.WriteLine("A meteorite in the path at " + partida.personaje.distanciaRecorrida.ToString("0") + ": player gone: " + (partida.personaje == null));
 		Juego.Esperar(2);
 		Console.WriteLine("Game over panel: total " + partida.total.text + ", best " + partida.record.text + ", new record banner: " + partida.nuevoRecord.activeSelf);

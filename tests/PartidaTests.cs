@@ -19,10 +19,7 @@ public class PartidaTests
 	static void Morir(Partida partida, string tag)
 	{
 		Juego.Crear(Juego.Cosa("Peligro", tag), partida.personaje.transform.position + new Vector3(0, -1, 0));
-		while (partida.personaje != null)
-		{
-			Player.Frame(Juego.Frame);
-		}
+		Juego.EsperarHasta(() => partida.personaje == null);
 	}
 
 	[Fact]

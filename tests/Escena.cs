@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// Parts of a scene that the tests place by hand.
+/// </summary>
+public static class Escena
+{
+	/// <summary>
+	/// A still, tagged box that others meet by contact, as the limits are.
+	/// </summary>
+	public static GameObject Fijo(string tag, float x, float y, float ancho, float alto)
+	{
+		GameObject fijo = new GameObject(tag);
+		fijo.tag = tag;
+		fijo.transform.position = new Vector3(x, y, 0);
+		fijo.AddComponent<BoxCollider2D>().size = new Vector2(ancho, alto);
+		return fijo;
+	}
+}
