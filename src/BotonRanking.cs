@@ -21,7 +21,7 @@ public class BotonRanking : MonoBehaviour {
         // When signed out, this only starts sign-in; the leaderboard opens on a later tap.
         if (Social.localUser.authenticated)
         {
-            ((PlayGamesPlatform)Social.Active).ShowLeaderboardUI("YOUR_LEADERBOARD_ID");
+            ((PlayGamesPlatform)Social.Active).ShowLeaderboardUI("LEADERBOARD_ID_PLACEHOLDER");
         }
         else {
 

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 
 /// <summary>
@@ -15,5 +17,24 @@ public static class Escena
 		fijo.transform.position = new Vector3(x, y, 0);
 		fijo.AddComponent<BoxCollider2D>().size = new Vector2(ancho, alto);
 		return fijo;
+	}
+
+	/// <summary>
+	/// What the program prints while the action runs.
+	/// </summary>
+	public static string Salida(Action accion)
+	{
+		TextWriter antes = Console.Out;
+		StringWriter salida = new StringWriter();
+		Console.SetOut(salida);
+		try
+		{
+			accion();
+		}
+		finally
+		{
+			Console.SetOut(antes);
+		}
+		return salida.ToString();
 	}
 }

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using StandIn;
 using UnityEngine;
 using Xunit;
@@ -47,22 +45,6 @@ public class MenuTests
 		return Application.loadedLevelName;
 	}
 
-	static string Salida(Action accion)
-	{
-		TextWriter antes = Console.Out;
-		StringWriter salida = new StringWriter();
-		Console.SetOut(salida);
-		try
-		{
-			accion();
-		}
-		finally
-		{
-			Console.SetOut(antes);
-		}
-		return salida.ToString();
-	}
-
 	static TextMesh Etiqueta(string nombre)
 	{
 		return new GameObject(nombre).AddComponent<TextMesh>();
@@ -86,8 +68,8 @@ public class MenuTests
 		Assert.Equal("ayuda4", Abre<botonAyuda3>());
 		Assert.Equal("ayuda5", Abre<botonAyuda4>());
 		Assert.Equal("MainScene", Abre<botonAyuda5>());
-		Assert.Contains("OpenURL: http://www.studio-games.example/", Salida(() => Abre<BotonIraWEB>()));
-		Assert.Contains("OpenURL: http://www.studio-games.example/", Salida(() => Abre<BotonPoliticasPrivacidad>()));
+		Assert.Contains("OpenURL: http://www.studio-games.example/", Escena.Salida(() => Abre<BotonIraWEB>()));
+		Assert.Contains("OpenURL: http://www.studio-games.example/", Escena.Salida(() => Abre<BotonPoliticasPrivacidad>()));
 
 		Application.LoadLevel("Menu");
 		new GameObject("UIButtonScene").AddComponent<UIButtonScene>().LoadScene("Horizontal");
