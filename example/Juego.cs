@@ -190,11 +190,11 @@ public static class Juego
 	}
 
 	/// <summary>
-	/// Runs frames until the condition holds, for at most a minute of game time.
+	/// Runs frames until the condition holds, for at most 200 s of game time.
 	/// </summary>
 	public static void EsperarHasta(Func<bool> condicion)
 	{
-		for (int i = 0; i < 3000 && !condicion(); i++)
+		for (int i = 0; i < 10000 && !condicion(); i++)
 		{
 			Player.Frame(Frame);
 		}
