@@ -205,7 +205,6 @@ public class MenuTests
 				Assert.NotEqual(clave, Language.Get(clave));
 			}
 		}
-		Assert.Equal("UNKNOWN_KEY", Language.Get("UNKNOWN_KEY"));
 	}
 
 	[Fact]

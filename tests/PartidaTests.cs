@@ -54,7 +54,12 @@ public class PartidaTests
 		Partida partida = Juego.CrearPartida();
 		GeneraOvnis generaOvnis = new GameObject("GeneraOvnis").AddComponent<GeneraOvnis>();
 		generaOvnis.ovni = Player.Prefab("Ovni");
+		GameObject final = new GameObject("FondoFinal");
+		final.AddComponent<MeshRenderer>();
+		final.AddComponent<ScrollFINAL>().velocidad = 0.1f;
 		Juego.Esperar(1);
+		Assert.NotEqual(0, final.GetComponent<MeshRenderer>().material.mainTextureOffset.y);
+		Assert.Equal(0, partida.fondo.material.mainTextureOffset.y);
 		Assert.Equal("0", partida.puntuacion.text);
 		Assert.Equal("Touch to start", partida.empezar.GetComponent<TextMesh>().text);
 
@@ -66,6 +71,8 @@ public class PartidaTests
 		Assert.InRange(partida.personaje.distanciaRecorrida, 170, 180);
 		Assert.Equal(partida.personaje.distanciaRecorrida.ToString("0"), partida.puntuacion.text);
 		Assert.NotEqual(0, partida.fondo.material.mainTextureOffset.y);
+		Assert.Equal(partida.camara.transform.position.y, partida.fondo.transform.position.y, 3);
+		Assert.True(partida.camara.transform.position.y < -6);
 		Assert.NotNull(GameObject.Find("Ovni(Clone)"));
 
 		Player.Tilt(new Vector3(1, 0, 0));
