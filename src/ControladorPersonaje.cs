@@ -290,6 +290,7 @@ void Update () {
         {
             // Past the cap, distance is pinned at 120000 and the fall speed reset to -2.2.
             distanciaRecorrida = 120000f;
+            ActualizarMarcador();
             velocidad = -2.2f;
             GetComponent<Rigidbody2D>().velocity = new Vector2(GetComponent<Rigidbody2D>().velocity.x, velocidad);
 

@@ -92,7 +92,7 @@ public class PartidaTests
 	public void TheScoreStopsAtTheCapOf120000()
 	{
 		Juego.PrimerInicio();
-		PlayerPrefs.SetFloat("checkPoints", 119990);
+		PlayerPrefs.SetFloat("checkPoints", 119999.5f);
 		Partida partida = Juego.CrearPartida();
 		Juego.Esperar(0.1f);
 		Juego.Tocar();
