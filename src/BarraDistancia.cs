@@ -22,7 +22,7 @@ public class BarraDistancia : MonoBehaviour {
         GUI.Box(new Rect(posX, posY, Lar1, Alt), "Distancia: " + personaje.distanciaRecorrida.ToString("0") + "/" + distanciaMaxima.ToString("0"));
       
       
-        GUI.skin = textBox;
+        GUI.skin = texButton;
         // Drawn after the box so it paints the fill over it; the click result is ignored.
         GUI.Button(new Rect(posX, posY, Lar, Alt)," ");
     }

@@ -64,8 +64,8 @@ public class ControladorPersonaje : MonoBehaviour {
     }
 
     /// <summary>
-    /// Releases are ignored for 0.4 s after a double tap, so the second tap can't begin a new
-    /// double-tap sequence.
+    /// Releases don't count as taps for 0.4 s after a double tap, so the second tap can't begin a
+    /// new double-tap sequence; they still end the boost.
     /// </summary>
     IEnumerator lockClicks(){
         disableClicks = true;
@@ -197,16 +197,14 @@ void Update () {
             {
                 //HA SOLTADO DEL BOTON SO CAE
                 GetComponent<AudioSource>().Stop();
-                if (disableClicks){
-                    return;
-                }
                 // A second release within 0.4 s of the first counts as a double tap, only while
-                // unshielded. Otherwise this release becomes the new first tap.
-                if(doubleClickStart > 0 && Time.time - doubleClickStart < .4 && !protegido){
+                // unshielded. Otherwise this release becomes the new first tap, unless clicks are
+                // locked.
+                if(!disableClicks && doubleClickStart > 0 && Time.time - doubleClickStart < .4 && !protegido){
                     OnDoubleClick();
                     doubleClickStart = -1;
                     StartCoroutine(lockClicks());
-                }else{
+                }else if(!disableClicks){
                     doubleClickStart = Time.time;
                 }
                 GetComponent<Collider2D>().enabled = true;
@@ -258,7 +256,7 @@ void Update () {
             {
                 usandoReducir = true;
                 // Shrink ends 17 s after the latest shield or shrink start and restores the 0.64
-                // normal scale.
+                // normal scale, times 1.5 for each growth still running.
                 if(Time.time - tiempoInicioPower >= 17)
                 {
                     permitirReducir = true;
@@ -266,10 +264,12 @@ void Update () {
                     inmortales = true;
                     reducido = false;
                     tiempoReducido = 100f;
-                    transform.localScale = new Vector3(0.64f, 0.64f, 1);
+                    float escala = 0.64f * Mathf.Pow(1.5f, vecesGigante);
+                    transform.localScale = new Vector3(escala, escala, 1);
                 }
             }
-            // Each expiry undoes one 1.5× growth. gigante stays set while stacked pickups remain.
+            // Each expiry undoes one 1.5× growth and gives the next stacked one its own 8 s.
+            // gigante stays set while stacked pickups remain.
             if(gigante && Time.time - tiempoInicioGigantismo >= 8)
             {
                 vecesGigante--;
@@ -282,6 +282,7 @@ void Update () {
                     gigante = true;
                 }
                 tiempoGigante = 50f;
+                tiempoInicioGigantismo = Time.time;
                 transform.localScale = new Vector3(transform.localScale.x / 1.5f, transform.localScale.y / 1.5f, 1f);
                 
             }

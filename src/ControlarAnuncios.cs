@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Singleton kept across scene loads. GetInstance reuses or creates an object named
-/// ControlarAnuncios; Awake destroys any extra copy.
+/// ControlarAnuncios and its component; Awake destroys any extra copy.
 /// </summary>
 public class ControlarAnuncios : MonoBehaviour {
     
@@ -21,7 +21,10 @@ public class ControlarAnuncios : MonoBehaviour {
 				go = new GameObject("ControlarAnuncios");
 			}
 
-			_instance = go.AddComponent<ControlarAnuncios> ();
+			_instance = go.GetComponent<ControlarAnuncios> ();
+			if (_instance == null) {
+				_instance = go.AddComponent<ControlarAnuncios> ();
+			}
 		}
 
 
@@ -32,7 +35,7 @@ public class ControlarAnuncios : MonoBehaviour {
 	private void Awake() {
 		if (_instance == null) {
 			_instance = this;
-		} else {
+		} else if (_instance != this) {
 			Destroy (gameObject);
 		}
 

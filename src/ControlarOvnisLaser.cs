@@ -53,7 +53,7 @@ public class ControlarOvnisLaser : MonoBehaviour
 		// happens.
 		if(moverVertical)
 		{
-			// Timings at 10 per second: vertical 1.5 s, sideways 1.5 s, hold 7 s, return 3 s.
+			// Timings at 10 per second: vertical 1.5 s, sideways 1.5 s, hold 7 s, return 1.5 s.
 			tiempo -= Time.deltaTime * 10f;
 			if(tiempo <= 0)
 			{
@@ -90,7 +90,7 @@ public class ControlarOvnisLaser : MonoBehaviour
 			ovniInferior.GetComponent<Rigidbody2D>().velocity = new Vector2 (0, velocidadY);
 			if(tiempo <= 0)
 			{
-				tiempo = 30f;
+				tiempo = 15f;
 				velocidadY =-2.2f;
 				ovniSuperior.GetComponent<Rigidbody2D>().velocity = new Vector2 (0, velocidadY);
 				ovniInferior.GetComponent<Rigidbody2D>().velocity = new Vector2 (0, velocidadY);

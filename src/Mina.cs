@@ -6,12 +6,12 @@ public class Mina : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		// Start runs once, so the mine turns one small step about Y, not continuously.
-		GetComponent<Rigidbody2D>().transform.Rotate (Vector3.up, velocidadGiro * Time.deltaTime);
 	}
 	
 	// Update is called once per frame
 	void Update ()
 	{
+		// The mine keeps turning about Y, velocidadGiro degrees per second.
+		GetComponent<Rigidbody2D>().transform.Rotate (Vector3.up, velocidadGiro * Time.deltaTime);
 	}
 }

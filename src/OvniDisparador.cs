@@ -20,9 +20,8 @@ public class OvniDisparador : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		// Time.time counts from game start, so a saucer spawned later than 1.5 s fires on its
-		// first frame.
-		nextShootTime = Random.Range(minShootDelay, maxShootDelay);
+		// The first shot comes 1.2 to 1.5 s after the saucer starts.
+		nextShootTime = Time.time + Random.Range(minShootDelay, maxShootDelay);
 		GetComponent<Rigidbody2D>().velocity = new Vector2 (velocidadX, velocidad);
 	}
 	

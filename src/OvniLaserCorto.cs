@@ -37,8 +37,8 @@ public class OvniLaserCorto : MonoBehaviour {
 			distanciaLimite = Vector2.Distance ((Vector2)objetivo.position, (Vector2)transform.position);
 
 			// Stops sideways motion while still 4.8 units from the right limit and announces the
-			// stop.
-			if (distanciaLimite < 4.8f) {
+			// stop, while it still has its laser.
+			if (distanciaLimite < 4.8f && laser != null) {
 
 					NotificationCenter.DefaultCenter ().PostNotification (this, "LaserStop");
 					GetComponent<Rigidbody2D> ().velocity = new Vector2 (0, velocidad);
@@ -56,8 +56,7 @@ public class OvniLaserCorto : MonoBehaviour {
 			if (tiempoParado <= 0) {
 		
 				parado = false;
-				// Resetting lets the saucer stop again if it comes back within 4.8 units of the
-				// limit.
+				// With its laser gone the saucer doesn't stop again.
 				tiempoParado = 310f;
 				GetComponent<Rigidbody2D> ().velocity = new Vector2 (-1, velocidad);
 				// LaserAdios makes the OvniLimiteLaser drop away before its laser is destroyed

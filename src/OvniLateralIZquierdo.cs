@@ -18,7 +18,7 @@ public class OvniLateralIZquierdo : MonoBehaviour {
 	void Start () {
 
 
-		nextShootTime = Random.Range (minShootDelay, maxShootDelay);
+		nextShootTime = Time.time + Random.Range (minShootDelay, maxShootDelay);
 		GetComponent<Rigidbody2D> ().velocity = new Vector2 (0, velocidad);
 
 	
@@ -53,7 +53,7 @@ public class OvniLateralIZquierdo : MonoBehaviour {
 		if(rebotes == 0)
 			seguir = false;
 
-		// First shot comes 1.2 to 1.5 seconds after the level starts, and then every 1.2 to 1.5
+		// First shot comes 1.2 to 1.5 seconds after the saucer starts, and then every 1.2 to 1.5
 		// seconds.
 		if (Time.time > nextShootTime) {
 

@@ -37,7 +37,7 @@ public class OvniMinas : MonoBehaviour {
 			
 
 
-		nextShootTime = Random.Range (minShootDelay, maxShootDelay);
+		nextShootTime = Time.time + Random.Range (minShootDelay, maxShootDelay);
 
 		// Gives -1, 0 or 1: a mirrored, centred or unchanged X.
 		int posicionX = Random.Range (-1, 2);
@@ -75,8 +75,8 @@ public class OvniMinas : MonoBehaviour {
 
 
 
-			// Drops a mine every 3.5 to 4 seconds; the first comes within 3.5 to 4 seconds of the
-			// start.
+			// Drops a mine every 3.5 to 4 seconds; the first comes 3.5 to 4 seconds after the
+			// saucer starts.
 			Instantiate (mina, transform.position, Quaternion.identity);
 
 			nextShootTime = Time.time + Random.Range (minShootDelay, maxShootDelay);

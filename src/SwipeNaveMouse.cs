@@ -38,7 +38,7 @@ public class SwipeNaveMouse : MonoBehaviour {
 			currentSwipe.Normalize();
 			
 			//swipe upwards
-			if(currentSwipe.y > 0.99f && currentSwipe.x > -0.5f && currentSwipe.x < 0.5f)
+			if(currentSwipe.y > 0 && currentSwipe.x > -0.5f && currentSwipe.x < 0.5f)
 			{
 
 				CreateCohete();

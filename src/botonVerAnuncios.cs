@@ -20,10 +20,10 @@ public class botonVerAnuncios : MonoBehaviour
 	float miliseconds;
 
 	/// <summary>
-	/// Awake runs before Start, so this uses the static value from an earlier scene; 90 s left
-	/// gives 1:30.
+	/// Reads the cooldown end from PlayerPrefs on a new start; 90 s left gives 1:30.
 	/// </summary>
 	void Awake () {
+		_rewardCooldownTime = GetRewardCooldownTime();
 		if (!IsReady ()) {
 			minutes = -1*DateTime.UtcNow.Subtract(_rewardCooldownTime).Minutes;
 			seconds = -1*DateTime.UtcNow.Subtract(_rewardCooldownTime).Seconds;

@@ -113,6 +113,8 @@ namespace UnityEngine
 
         public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp(t, 0, 1); }
 
+        public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
+
         public static int FloorToInt(float f) { return (int)Math.Floor(f); }
     }
 

@@ -69,6 +69,7 @@ public class LaserTests
 		Juego.EsperarHasta(() => GameObject.FindWithTag("OvniLaserDerecha") != null);
 		Assert.Equal(new Vector2(0, -2.2f), Velocidad("OvniLaserInferior"));
 		Juego.EsperarHasta(() => Velocidad("OvniLaserDerecha").x == 0);
+		float x = GameObject.FindWithTag("OvniLaserIzquierda").transform.position.x;
 		Juego.Esperar(0.02f);
 		Assert.Equal(new Vector2(0, -3.8f), Velocidad("OvniLaserSuperior"));
 		Assert.Equal(new Vector2(0, -3.8f), Velocidad("OvniLaserInferior"));
@@ -77,6 +78,8 @@ public class LaserTests
 		Assert.Equal(new Vector2(1, -2.2f), Velocidad("OvniLaserIzquierda"));
 		Assert.Equal(new Vector2(1, -2.2f), Velocidad("OvniLaserDerecha"));
 		Assert.NotNull(GameObject.Find("ControladorOvnisLaser(Clone)"));
+		Juego.Esperar(12);
+		Assert.InRange(GameObject.FindWithTag("OvniLaserIzquierda").transform.position.x, x - 0.1f, x + 0.1f);
 	}
 
 	/// <summary>
@@ -120,6 +123,7 @@ public class LaserTests
 	public void TheShortLaserSaucerHoldsAbout31SecondsThenDropsItsLaser()
 	{
 		GameObject[] escenario = Escenario();
+		GameObject.FindWithTag("LimiteDerecho").AddComponent<Rigidbody2D>().velocity = new Vector2(0, -2.2f);
 		GameObject corto = Player.Prefab("OvniLaserCorto");
 		corto.AddComponent<Rigidbody2D>();
 		OvniLaserCorto ovni = corto.AddComponent<OvniLaserCorto>();

@@ -113,6 +113,12 @@ public class PoderesTests
 		DobleToque(0.2f);
 		Assert.False(personaje.protegido);
 		Assert.Equal(0, EstadoJuego.estadoJuego.inmortalidades);
+
+		Juego.Pulsar(Juego.Centro);
+		Juego.Mantener(0.1f, Juego.Centro);
+		Juego.Soltar(Juego.Centro);
+		Assert.True(personaje.GetComponent<Collider2D>().enabled);
+		Assert.Equal(-1.2f, personaje.GetComponent<Rigidbody2D>().velocity.y);
 	}
 
 	[Fact]
@@ -186,6 +192,9 @@ public class PoderesTests
 		Juego.Esperar(0.1f);
 		Assert.NotNull(GameObject.Find("CoheteLanzar(Clone)"));
 		Assert.NotNull(GameObject.Find("CoheteMouse(Clone)"));
+		Object.Destroy(GameObject.Find("CoheteMouse(Clone)"));
+		Juego.Deslizar(Juego.Centro, Arriba + new Vector2(50, 0));
+		Assert.NotNull(GameObject.Find("CoheteMouse(Clone)"));
 
 		NotificationCenter.DefaultCenter().PostNotification(personaje, "PersonajeEmpiezaCaer");
 		Juego.Esperar(5.9f);
@@ -218,6 +227,16 @@ public class PoderesTests
 		Juego.Esperar(7.3f);
 		Assert.Equal(1.44f, personaje.transform.localScale.x, 3);
 		Juego.Esperar(0.5f);
+		Assert.Equal(0.96f, personaje.transform.localScale.x, 3);
+		Juego.Esperar(8);
+		Assert.Equal(0.64f, personaje.transform.localScale.x, 3);
+
+		Juego.Deslizar(Juego.Centro, Abajo);
+		Juego.Esperar(10);
+		Juego.Crear(izquierda, personaje.transform.position - new Vector3(2, 0, 0));
+		Juego.Esperar(7.5f);
+		Assert.Equal(0.96f, personaje.transform.localScale.x, 3);
+		Juego.Esperar(1);
 		Assert.Equal(0.64f, personaje.transform.localScale.x, 3);
 	}
 

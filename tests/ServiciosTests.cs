@@ -94,6 +94,10 @@ public class ServiciosTests
 		boton = Anuncio(120);
 		Assert.False(boton.GetComponent<SpriteRenderer>().enabled);
 		Assert.Equal("", Escena.Salida(() => Player.Click(boton.gameObject)));
+
+		botonVerAnuncios.SetRewardCooldownTime(System.DateTime.UtcNow.AddSeconds(30));
+		Juego.NuevoInicio();
+		Assert.StartsWith("0:2", Anuncio(120).timer.GetComponent<TextMesh>().text);
 	}
 
 	[Fact]
@@ -128,6 +132,31 @@ public class ServiciosTests
 		Assert.True(controlar != null);
 		Assert.True(otro == null);
 		Assert.Same(controlar, ControlarAnuncios.GetInstance());
+
+		Juego.NuevoInicio();
+		GameObject escena = Player.Prefab("Escena");
+		escena.AddComponent<PideAnuncios>();
+		GameObject hijo = Player.Prefab("ControlarAnuncios");
+		hijo.transform.SetParent(escena.transform);
+		hijo.AddComponent<ControlarAnuncios>();
+		PideAnuncios pide = Juego.Crear(escena, Vector3.zero).GetComponent<PideAnuncios>();
+		Juego.Esperar(0.02f);
+		Assert.True(pide.controlar != null);
+		Assert.Same(pide.controlar, ControlarAnuncios.GetInstance());
+	}
+
+	/// <summary>
+	/// A script of the scene that asks for the ad controller in its Awake, before the controller's
+	/// own Awake has run.
+	/// </summary>
+	public class PideAnuncios : MonoBehaviour
+	{
+		public ControlarAnuncios controlar;
+
+		void Awake()
+		{
+			controlar = ControlarAnuncios.Instance;
+		}
 	}
 
 	/// <summary>
