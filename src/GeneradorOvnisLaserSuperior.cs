@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Starts the laser saucer chain once the character's falling distance enters a one-unit window.
+/// Starts the laser saucer chain once the character's falling distance enters a five-unit window.
 /// </summary>
 public class GeneradorOvnisLaserSuperior : MonoBehaviour {
 
@@ -26,9 +26,9 @@ public class GeneradorOvnisLaserSuperior : MonoBehaviour {
 		// several frames.
 		if (creado != true) {
 
-			// Both bounds are strict, so a frame that jumps from below 134 to 135 or beyond skips
-			// the spawn entirely.
-			if (personaje.distanciaRecorrida > 134 && personaje.distanciaRecorrida < 135) {
+			// Both bounds are strict; a frame that runs up to four physics steps cannot skip the
+			// window.
+			if (personaje.distanciaRecorrida > 134 && personaje.distanciaRecorrida < 139) {
 				
 					Instantiate (ovni, transform.position, Quaternion.identity);
 					limiteSuperiorOvniLaser.SetActive (true);

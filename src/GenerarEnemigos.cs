@@ -117,7 +117,7 @@ public class GenerarEnemigos : MonoBehaviour {
 				InvokeRepeating ("CreateOvni", 4, 4.5f);
 				crearEnemigos = 0;
 			}
-			if (personaje.distanciaRecorrida > 999 && personaje.distanciaRecorrida < 1001 && crearEnemigos == 0) {
+			if (personaje.distanciaRecorrida > 999 && personaje.distanciaRecorrida < 1004 && crearEnemigos == 0) {
 				// CancelInvoke with no arguments drops every pending Invoke on this component,
 				// including one-shot spawns still waiting from the earlier wave. Any call placed
 				// after it in a block survives.
@@ -153,9 +153,9 @@ public class GenerarEnemigos : MonoBehaviour {
 				EstadoJuego.estadoJuego.crearEnemigos = 1;
 				crearEnemigos = 0;
 			}
-			// This window is only 2 units wide, so it needs a frame that lands between 7000 and
-			// 7002.
-			if (personaje.distanciaRecorrida > 7000 && personaje.distanciaRecorrida < 7002 && crearEnemigos == 0) {
+			// This window is 5 units wide, so it needs a frame that lands between 7000 and
+			// 7005.
+			if (personaje.distanciaRecorrida > 7000 && personaje.distanciaRecorrida < 7005 && crearEnemigos == 0) {
 				CancelInvoke ();
 				// Invincibility and rocket stay disabled until a later wave turns them back on.
 				// These flags are never reset by time, only by distance waves.

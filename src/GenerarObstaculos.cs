@@ -128,7 +128,7 @@ public class GenerarObstaculos : MonoBehaviour {
 				InvokeRepeating ("CreateMeteoritos", 2.5f, 3f);
 				siguiente = 0;
 			}
-			if(personaje.distanciaRecorrida > 7000 && personaje.distanciaRecorrida < 7001 && siguiente==0) {
+			if(personaje.distanciaRecorrida > 7000 && personaje.distanciaRecorrida < 7005 && siguiente==0) {
 				CancelInvoke();
 				siguiente = 1;
 			}

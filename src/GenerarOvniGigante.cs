@@ -10,9 +10,9 @@ public class GenerarOvniGigante : MonoBehaviour {
 	void Start () {}
 
 	void Update() {
-		// The 1-unit window 134–135 and the creado flag make the giant ship appear once. If a
+		// The 5-unit window 134–139 and the creado flag make the giant ship appear once. If a
 		// frame skips the window, it never appears.
-		if(!creado && personaje.distanciaRecorrida > 134 && personaje.distanciaRecorrida < 135) {
+		if(!creado && personaje.distanciaRecorrida > 134 && personaje.distanciaRecorrida < 139) {
 			Instantiate(ovni, transform.position, Quaternion.identity);//Crear el primero
 			// Turns on the lower boundary object at the moment the first giant ship appears.
 			limiteInferior.SetActive(true);

@@ -10,9 +10,9 @@ public class GenerarOvniGiganteInferior : MonoBehaviour {
 	void Start () {}
 
 	void Update() {
-		// Like the upper spawner, but in the 200–201 window. A frame that jumps across the window
+		// Like the upper spawner, but in the 200–205 window. A frame that jumps across the window
 		// means no second ship.
-		if(!creado && personaje.distanciaRecorrida > 200 && personaje.distanciaRecorrida < 201) {
+		if(!creado && personaje.distanciaRecorrida > 200 && personaje.distanciaRecorrida < 205) {
 			Instantiate(ovni, transform.position, Quaternion.identity);//Crear el segundo
 			// The upper boundary object becomes active together with the second ship.
 			limiteSuperior.SetActive(true);
