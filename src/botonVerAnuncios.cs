@@ -104,9 +104,9 @@ public class botonVerAnuncios : MonoBehaviour
 		// Loaded from PlayerPrefs only while the static is still default.
 		if(Equals(_rewardCooldownTime, default(DateTime)))
 		{
-			if(PlayerPrefs.HasKey("RewardCooldownTime"))
+			if(PlayerPrefs.HasKey(Constants.KEY_REWARD_COOLDOWN_TIME))
 			{
-				_rewardCooldownTime = DateTime.Parse(PlayerPrefs.GetString("RewardCooldownTime"));
+				_rewardCooldownTime = DateTime.Parse(PlayerPrefs.GetString(Constants.KEY_REWARD_COOLDOWN_TIME));
 			}
 			else
 			{ // DateTime.UtcNow will always be greater than this. Thus it's always ready for first time users.
@@ -120,7 +120,7 @@ public class botonVerAnuncios : MonoBehaviour
 	public static void SetRewardCooldownTime(DateTime dateTime)
 	{
 		_rewardCooldownTime = dateTime;
-		PlayerPrefs.SetString("RewardCooldownTime", dateTime.ToString());
+		PlayerPrefs.SetString(Constants.KEY_REWARD_COOLDOWN_TIME, dateTime.ToString());
 	}
 
 	public static void ResetRewardCooldownTime()
