@@ -9,9 +9,9 @@ public class BarraDistancia : MonoBehaviour {
     public float distanciaMaxima = 500;
     void Update()
     {
-        // The 200 must match Lar1. For example, 250 of 500 gives 100. The value is not clamped
+        // For example, 250 of 500 gives 100. The value is not clamped
         // past the maximum, and distanciaMaxima must be above 0.
-        Lar = 200 * (personaje.distanciaRecorrida / distanciaMaxima);
+        Lar = Lar1 * (personaje.distanciaRecorrida / distanciaMaxima);
         
     }
 
