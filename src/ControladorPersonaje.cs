@@ -346,7 +346,7 @@ void Update () {
             EstadoJuego.estadoJuego.puntuacionMaxima = distanciaRecorrida;
             nuevoRecord = true;
             // The report result is ignored; the local record is already updated either way.
-            Social.ReportScore((int)Mathf.FloorToInt(distanciaRecorrida), "LEADERBOARD_ID_PLACEHOLDER", 
+            Social.ReportScore(Mathf.FloorToInt(distanciaRecorrida), "LEADERBOARD_ID_PLACEHOLDER", 
                 (bool success) => {
             });
         }else{

@@ -24,9 +24,7 @@ public class LanzarNaveSwipe : MonoBehaviour
 	
 	void CreateCohete()
 	{
-		GameObject newCohete;
-		
-		newCohete = Instantiate(cohete, transform.position, Quaternion.identity) as GameObject;
+		Instantiate(cohete, transform.position, Quaternion.identity);
 	}
 	
 	void Update()

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class OvniIman : MonoBehaviour
 {
-	private UnityEngine.GameObject personaje;
+	private GameObject personaje;
 	int posicionX;
 	float dificultad = 1.0f;
 	

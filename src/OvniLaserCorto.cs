@@ -34,7 +34,7 @@ public class OvniLaserCorto : MonoBehaviour {
 		if (parado != true) {
 
 
-			distanciaLimite = Vector2.Distance ((Vector2)objetivo.position, (Vector2)transform.position);
+			distanciaLimite = Vector2.Distance (objetivo.position, transform.position);
 
 			// Stops sideways motion while still 4.8 units from the right limit and announces the
 			// stop, while it still has its laser.

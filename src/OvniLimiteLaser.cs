@@ -84,7 +84,7 @@ public class OvniLimiteLaser : MonoBehaviour {
 
 		if(arriba == true && prioridad == true){
 
-			distanciaLimite = Vector2.Distance ((Vector2)objetivo.position, (Vector2)transform.position);
+			distanciaLimite = Vector2.Distance (objetivo.position, transform.position);
 
 			// The top pause only counts down while within 1 unit of the top limit.
 			if (distanciaLimite < 1f) {

@@ -10,7 +10,7 @@ public class PantallaPillarScren : MonoBehaviour {
 
 		float targetaspect = 9.0f / 16.0f;
 
-		float windowaspect =  (float)Screen.width / (float)Screen.height;
+		float windowaspect =  (float)Screen.width / Screen.height;
 
 
 		// Example: 1080x1920 gives 0.5625/0.5625 = 1, so the view fills the screen; 1080x2340

@@ -45,8 +45,7 @@ public class SwipeNAveTouch : MonoBehaviour {
 			{
 				
 				secondPressPos = new Vector2(t.position.x,t.position.y);
-				// The Vector3 is converted back to Vector2, so Z is dropped.
-				currentSwipe = new Vector3(secondPressPos.x - firstPressPos.x,secondPressPos.y - firstPressPos.y);
+				currentSwipe = new Vector2(secondPressPos.x - firstPressPos.x,secondPressPos.y - firstPressPos.y);
 				
 				// Measured before normalising, so the 80 px minimum uses the real length in pixels
 				// and filters out taps.

@@ -51,7 +51,7 @@ public class UpdateFunds : MonoBehaviour
 	private void UpdateValue ()
 	{
 		// Forwards to the string overload, which ignores its argument.
-		UpdateValue((string)null);
+		UpdateValue(null);
 	}
 
 	//we apply the new funds value...
