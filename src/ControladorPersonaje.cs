@@ -14,7 +14,7 @@ public class ControladorPersonaje : MonoBehaviour {
     public bool cayendo;
     public float distanciaRecorrida;
 	private float smooth;
-    private float GetAxisH;
+    private float ejeH;
     public TextMesh puntuacion;
     public GameObject proteccion;
     public GameObject colliderExtra;
@@ -142,8 +142,8 @@ public class ControladorPersonaje : MonoBehaviour {
             // Tilt is measured against the device pose captured in Start, then smoothed. The clamp
             // limits sideways movement to one unit per step.
             acel = Vector3.Lerp(acel, Input.acceleration - prevAcel, Time.deltaTime / smooth);
-	    	GetAxisH = Mathf.Clamp(acel.x * sensH, -1f, 1f);
-	    	transform.Translate(GetAxisH, 0f, 0f);
+	    	ejeH = Mathf.Clamp(acel.x * sensH, -1f, 1f);
+	    	transform.Translate(ejeH, 0f, 0f);
 
             if (Input.GetMouseButton(0))
             {

@@ -33,8 +33,8 @@ public class OvniIman : MonoBehaviour
 		else 
 		{
 			// Points from the player toward the saucer, so the force pulls the player in.
-			Vector2 distancia = ((Vector2)transform.position - (Vector2)personaje.transform.position).normalized;
-			personaje.GetComponent<Rigidbody2D>().AddRelativeForce(distancia.normalized*dificultad);
+			Vector2 direccion = ((Vector2)transform.position - (Vector2)personaje.transform.position).normalized;
+			personaje.GetComponent<Rigidbody2D>().AddRelativeForce(direccion.normalized*dificultad);
 		}
 
 	}
