@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 9 to 11: checkpoints, enemy waves and the obstacle schedule, played from a start just below
+/// Checkpoints, enemy waves and the obstacle schedule, played from a start just below
 /// a window as a checkpoint start does.
 /// </summary>
 public class CalendarioTests

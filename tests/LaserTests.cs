@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Job 13: the laser saucers chained through their notifications, and LaserStop and LaserAdios.
+/// The laser saucers chained through their notifications, and LaserStop and LaserAdios.
 /// </summary>
 public class LaserTests
 {

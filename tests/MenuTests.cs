@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 14 to 17: menus, sound, languages and reset, used as a player clicks them.
+/// Menus, sound, languages and reset, used as a player clicks them.
 /// </summary>
 public class MenuTests
 {

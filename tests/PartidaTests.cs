@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 1 to 3: progress kept, a run, death and game over.
+/// Progress kept, a run, death and game over.
 /// </summary>
 public class PartidaTests
 {

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Job 12: the hazards in motion, their spawners and the clean-up, in the scene of a run.
+/// The hazards in motion, their spawners and the clean-up, in the scene of a run.
 /// </summary>
 public class PeligrosTests
 {

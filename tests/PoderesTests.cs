@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 4 to 8: shield, shrink, rocket, grow and pickups, played by touch and contact.
+/// Shield, shrink, rocket, grow and pickups, played by touch and contact.
 /// </summary>
 public class PoderesTests
 {

@@ -8,7 +8,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 18 to 20: the leaderboard, the rewarded ad and the shop, through the service stand-ins.
+/// The leaderboard, the rewarded ad and the shop, through the service stand-ins.
 /// </summary>
 public class ServiciosTests
 {
