@@ -14,7 +14,7 @@ public class PantallaPillarScren : MonoBehaviour {
 
 
 		// Example: 1080x1920 gives 0.5625/0.5625 = 1, so the view fills the screen; 1080x2340
-		// gives about 0.923, so there are bars top and bottom.
+		// gives about 0.82, so there are bars top and bottom.
 		float scaleheight = windowaspect / targetaspect;
 
 		Camera camera = GetComponent<Camera>();
